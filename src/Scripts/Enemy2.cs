@@ -1,0 +1,68 @@
+using UnityEngine;
+
+public class Enemy2 : MonoBehaviour
+{
+    public enum wave
+    {
+        Apper,
+        Shoot
+    }
+    public wave currentWave;
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        switch (currentWave)
+        {
+            case wave.Apper:
+                UpdateApperWave();
+                break;
+            case wave.Shoot:
+                UpdateShootWave();
+                break;
+        }
+    }
+    void UpdateApperWave()
+    {
+        Move(Vector2.left);
+        if(transform.position.x <= 7f)
+        {
+            currentWave = wave.Shoot;
+        }
+    }
+    void UpdateShootWave()
+    {
+        Move2(Vector2.left);
+        if(transform.position.x <= -20)
+        {
+            Destroy(gameObject);
+        }
+    }
+    void Move(Vector3 moveDirection)
+    {
+        Vector3 moveAmount = transform.position;
+        int speed = 5;
+        moveAmount += speed * moveDirection * Time.deltaTime;
+        transform.position = moveAmount;
+    }
+    void Move2(Vector3 moveDirection)
+    {
+        Vector3 moveAmount = transform.position;
+        int speed = 40;
+        moveAmount += moveDirection * speed * Time.deltaTime;
+        transform.position = moveAmount;
+    }
+    void OnTriggerEnter(Collider col)
+    {
+        string otherLayerName = LayerMask.LayerToName(col.gameObject.layer);
+
+        if (otherLayerName == "Bullet")
+        {
+            Destroy(gameObject);
+            GameManagerSecond.DefeatCount3++;
+        }
+    }
+}
