@@ -89,24 +89,24 @@ public static class Game
         }
         List<string> lines = screen;
         screen = new List<string>();
-        foreach (GameObject obj in Engine.Objects)
+        Dictionary<GameObject, string[]> now = Engine.Objects.ToDictionary(o => o, State);
+        foreach ((GameObject obj, string[] state) in now)
         {
-            string[] now = State(obj);
             if (!seen.TryGetValue(obj, out string[] before))
             {
-                lines.Add(obj.name + " created" + now[1]);
+                lines.Add(obj.name + " created" + state[1]);
                 continue;
             }
-            for (int i = 0; i < now.Length; i++)
+            for (int i = 0; i < state.Length; i++)
             {
-                if (now[i] != before[i])
+                if (state[i] != before[i])
                 {
-                    lines.Add(obj.name + now[i]);
+                    lines.Add(obj.name + state[i]);
                 }
             }
         }
-        lines.AddRange(seen.Keys.Where(o => !Engine.Objects.Contains(o)).Select(o => o.name + " destroyed"));
-        seen = Engine.Objects.ToDictionary(o => o, State);
+        lines.AddRange(seen.Keys.Where(o => !now.ContainsKey(o)).Select(o => o.name + " destroyed"));
+        seen = now;
         if (Ended)
         {
             lines.Add("quit");

@@ -17,6 +17,7 @@ public static partial class Scenes
         { "ending", Ui<EndingManager> },
         { "title2", Ui<TitleManager2> },
         { "gameover", Ui<GameOverManager> },
+        { "shoot", Shoot },
         { "clear_2", Ui<Clear2> },
     };
 

@@ -117,7 +117,9 @@ public class StoryTests
     [InlineData("clear", "PushEndButton", "ending")]
     [InlineData("clear", "PushHideButton", "title2")]
     [InlineData("ending", "PushButtonNext1 PushButtonNext1 PushButtonNext2 PushButtonNext2 PushButtonNext3 PushButtonNext3 PushButtonNext4 PushButtonNext4 PushButtonNext4", "title")]
+    [InlineData("title2", "PushStartButton", "shoot")]
     [InlineData("title2", "PushEndingButton", "clear")]
+    [InlineData("gameover", "PushRestartButton", "shoot")]
     [InlineData("gameover", "PushEndingButton", "title2")]
     [InlineData("clear_2", "PushTitleButton", "title2")]
     public void MenuButtonsLoadTheirScenes(string scene, string buttons, string next)
