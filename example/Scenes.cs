@@ -67,7 +67,7 @@ public static partial class Scenes
 
     static GameObject Add(GameObject obj)
     {
-        Engine.Add(obj);
+        Engine.Objects.Add(obj);
         return obj;
     }
 }

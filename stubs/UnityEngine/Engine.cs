@@ -26,11 +26,6 @@ namespace UnityEngine
             LoadPendingScene();
         }
 
-        public static void Add(GameObject obj)
-        {
-            Objects.Add(obj);
-        }
-
         internal static void Destroy(GameObject obj)
         {
             destroyed.Add(obj);

@@ -25,7 +25,7 @@ namespace UnityEngine
                 copy.components.Add(clone);
             }
             copy.transform.position = position;
-            Engine.Add(copy);
+            Engine.Objects.Add(copy);
             return copy;
         }
     }
