@@ -302,14 +302,14 @@ public class GameManager : MonoBehaviour
         ChangeButtonNum(NO_4);
     }
 
-    private void ChangeButtonNum(int Count)
+    private void ChangeButtonNum(int buttonNo)
     {
-        buttonNum[Count]++;
-        if (buttonNum[Count] > NOM_4)
+        buttonNum[buttonNo]++;
+        if (buttonNum[buttonNo] > NOM_4)
         {
-            buttonNum[Count] = NOM_1;
+            buttonNum[buttonNo] = NOM_1;
         }
-        ButtonNumCord[Count].GetComponent<Image>().sprite = buttonNumPicture[buttonNum[Count]];
+        ButtonNumCord[buttonNo].GetComponent<Image>().sprite = buttonNumPicture[buttonNum[buttonNo]];
 
         //正解のパターンで1203になったら
         if (buttonNum[NO_1] == NOM_2 &&
@@ -345,14 +345,14 @@ public class GameManager : MonoBehaviour
         ChangeButtonNumM(NO_3);
     }
 
-    private void ChangeButtonNumM(int Count2)
+    private void ChangeButtonNumM(int buttonNo)
     {
-        buttonNumMemo[Count2]++;
-        if (buttonNumMemo[Count2] > NOMB_9)
+        buttonNumMemo[buttonNo]++;
+        if (buttonNumMemo[buttonNo] > NOMB_9)
         {
-            buttonNumMemo[Count2] = NOMB_1;
+            buttonNumMemo[buttonNo] = NOMB_1;
         }
-        ButtonNumMem[Count2].GetComponent<Image>().sprite = ButtonNumMemoPicture[buttonNumMemo[Count2]];
+        ButtonNumMem[buttonNo].GetComponent<Image>().sprite = ButtonNumMemoPicture[buttonNumMemo[buttonNo]];
 
         if (buttonNumMemo[NO_1] == NOMB_6 &&
             buttonNumMemo[NO_2] == NOMB_9 &&
@@ -395,14 +395,14 @@ public class GameManager : MonoBehaviour
     }
 
 
-    private void ChangeButtonNumM2(int Count3)
+    private void ChangeButtonNumM2(int buttonNo)
     {
-        buttonNumMemo2[Count3]++;
-        if (buttonNumMemo2[Count3] > NOMB_9)
+        buttonNumMemo2[buttonNo]++;
+        if (buttonNumMemo2[buttonNo] > NOMB_9)
         {
-            buttonNumMemo2[Count3] = NOMB_1;
+            buttonNumMemo2[buttonNo] = NOMB_1;
         }
-        ButtonNumMem2[Count3].GetComponent<Image>().sprite = ButtonNumMemoPicture2[buttonNumMemo2[Count3]];
+        ButtonNumMem2[buttonNo].GetComponent<Image>().sprite = ButtonNumMemoPicture2[buttonNumMemo2[buttonNo]];
 
         if (buttonNumMemo2[0] == NOMB_4 &&
             buttonNumMemo2[1] == NOMB_3 &&
