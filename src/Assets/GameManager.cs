@@ -404,10 +404,10 @@ public class GameManager : MonoBehaviour
         }
         ButtonNumMem2[buttonNo].GetComponent<Image>().sprite = ButtonNumMemoPicture2[buttonNumMemo2[buttonNo]];
 
-        if (buttonNumMemo2[0] == NOMB_4 &&
-            buttonNumMemo2[1] == NOMB_3 &&
-            buttonNumMemo2[2] == NOMB_6 &&
-            buttonNumMemo2[3] == NOMB_2 &&
+        if (buttonNumMemo2[NO_1] == NOMB_4 &&
+            buttonNumMemo2[NO_2] == NOMB_3 &&
+            buttonNumMemo2[NO_3] == NOMB_6 &&
+            buttonNumMemo2[NO_4] == NOMB_2 &&
             buttonNumMemo2[4] == NOMB_2)
         {
             panelWalls.transform.localPosition = new Vector3(-5000f , 0f, 0f);
