@@ -37,16 +37,16 @@ public class Boss : MonoBehaviour
                 UpdateAppearAction();
                 break;
             case ActionPattern.up:
-                UpdateUpkAction();
+                UpdateUpAction();
                 break;
             case ActionPattern.Attack:
                 UpdateAttackAction();
                 break;
             case ActionPattern.turn:
-                UpdateTrunAction();
+                UpdateTurnAction();
                 break;
             case ActionPattern.turn2:
-                UpdateTrun2Action();
+                UpdateTurn2Action();
                 break;
             case ActionPattern.down:
                 UpdateDownAction();
@@ -67,7 +67,7 @@ public class Boss : MonoBehaviour
             currentAction = ActionPattern.up;
         }
     }
-    void UpdateUpkAction()
+    void UpdateUpAction()
     {
         Move(Vector2.up);
         if(transform.position.y >= 3f)
@@ -91,7 +91,7 @@ public class Boss : MonoBehaviour
             currentAction = ActionPattern.turn2;
         }
     }
-    void UpdateTrunAction()
+    void UpdateTurnAction()
     {
         Move(Vector2.right);
         if(transform.position.x >= 7f)
@@ -99,7 +99,7 @@ public class Boss : MonoBehaviour
             currentAction = ActionPattern.down;
         }
     }
-    void UpdateTrun2Action()
+    void UpdateTurn2Action()
     {
         Move(Vector2.right);
         if (transform.position.x >= 7f)
