@@ -19,10 +19,10 @@ public class Bullet : MonoBehaviour
 
     void Move(Vector3 moveDirection)
     {
-        Vector3 moveAmount = transform.position;
+        Vector3 pos = transform.position;
         int speed = 15;
-        moveAmount += moveDirection * speed * Time.deltaTime;
-        transform.position = moveAmount;
+        pos += moveDirection * speed * Time.deltaTime;
+        transform.position = pos;
     }
 
     void OnTriggerEnter(Collider col)

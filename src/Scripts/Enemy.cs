@@ -20,10 +20,10 @@ public class Enemy : MonoBehaviour
     }
     void Move(Vector3 moveDirection)
     {
-        Vector3 moveAmount = transform.position;
+        Vector3 pos = transform.position;
         int speed = 8;
-        moveAmount += moveDirection * speed * Time.deltaTime;
-        transform.position = moveAmount;
+        pos += moveDirection * speed * Time.deltaTime;
+        transform.position = pos;
     }
     void OnTriggerEnter(Collider col)
     {

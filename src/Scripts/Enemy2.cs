@@ -43,17 +43,17 @@ public class Enemy2 : MonoBehaviour
     }
     void Move(Vector3 moveDirection)
     {
-        Vector3 moveAmount = transform.position;
+        Vector3 pos = transform.position;
         int speed = 5;
-        moveAmount += speed * moveDirection * Time.deltaTime;
-        transform.position = moveAmount;
+        pos += speed * moveDirection * Time.deltaTime;
+        transform.position = pos;
     }
     void Move2(Vector3 moveDirection)
     {
-        Vector3 moveAmount = transform.position;
+        Vector3 pos = transform.position;
         int speed = 40;
-        moveAmount += moveDirection * speed * Time.deltaTime;
-        transform.position = moveAmount;
+        pos += moveDirection * speed * Time.deltaTime;
+        transform.position = pos;
     }
     void OnTriggerEnter(Collider col)
     {
