@@ -13,7 +13,7 @@ public class PlayerController : MonoBehaviour
     void Update()
     {
         // 入力値を取得
-        float inputX = Input.GetAxisRaw("Horizontal");;
+        float inputX = Input.GetAxisRaw("Horizontal");
         float inputY = Input.GetAxisRaw("Vertical");
 
         // (input.x, input.y, 0) つまり (inputX, inputY) の大きさが 1 の方向ベクトルを生成
