@@ -147,7 +147,7 @@ public class Boss : MonoBehaviour
 
     void OnTriggerEnter(Collider col)
     {
-        string otherlayerName = LayerMask.LayerToName(col.gameObject.layer);
+        string otherLayerName = LayerMask.LayerToName(col.gameObject.layer);
 
         if(currentAction == ActionPattern.Appear)
         {
@@ -158,7 +158,7 @@ public class Boss : MonoBehaviour
             return;
         }
 
-        if(otherlayerName == "Bullet")
+        if(otherLayerName == "Bullet")
         {
             HP -= 1;
             if(HP == 0)
