@@ -69,19 +69,19 @@ public class GameManager : MonoBehaviour
         doesSaveFish = false;
         
         
-        buttonColor[0] = COLOR_BK;
-        buttonColor[1] = COLOR_BK;
-        buttonColor[2] = COLOR_BK;
-        buttonColor[3] = COLOR_BK;
+        buttonColor[NO_1] = COLOR_BK;
+        buttonColor[NO_2] = COLOR_BK;
+        buttonColor[NO_3] = COLOR_BK;
+        buttonColor[NO_4] = COLOR_BK;
 
-        buttonNum[0] = NO_1;
-        buttonNum[1] = NO_1;
-        buttonNum[2] = NO_1;
-        buttonNum[3] = NO_1;
+        buttonNum[NO_1] = NOM_1;
+        buttonNum[NO_2] = NOM_1;
+        buttonNum[NO_3] = NOM_1;
+        buttonNum[NO_4] = NOM_1;
 
-        buttonNumMemo[0] = NOM_1;
-        buttonNumMemo[1] = NOM_1;
-        buttonNumMemo[2] = NOM_1;
+        buttonNumMemo[NO_1] = NOMB_1;
+        buttonNumMemo[NO_2] = NOMB_1;
+        buttonNumMemo[NO_3] = NOMB_1;
 
     }
 
